@@ -22,6 +22,8 @@ public class MyCustome_Funtions : MonoBehaviour {
 
 #endregion
 	public void NoAds(){
-		print ("No Ads Functionaly Is Missing");
+		if (Store.Purchase ("NoAds")) {
+			PlayerPrefs.SetString ("NoAds", "Yes");
+		}
 	}
 }

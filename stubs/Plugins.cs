@@ -13,7 +13,23 @@ public class AdsManager
 {
 	public static AdsManager Instance = new ();
 
-	public void showInterstatial () => Console.WriteLine ("Interstitial ad");
+	public void showInterstatial ()
+	{
+		if (PlayerPrefs.GetString ("NoAds", "No") != "Yes")
+			Console.WriteLine ("Interstitial ad");
+	}
 }
 
-namespace Stores { }
+namespace Stores
+{
+	public static class Store
+	{
+		internal static bool paid;
+
+		public static bool Purchase (string product)
+		{
+			Console.WriteLine ("Purchase " + product + (paid ? " bought" : " refused"));
+			return paid;
+		}
+	}
+}

@@ -43,8 +43,6 @@ namespace UnityEngine
 
 		public MonoBehaviour () { GameObject.All.Add (this); }
 
-		public static void print (object message) => Console.WriteLine (message);
-
 		public void StartCoroutine (IEnumerator routine)
 		{
 			if (routine.MoveNext ())

@@ -67,4 +67,14 @@ public class Jobs
 		Assert.StartsWith ("SFX ButtonStart\nQuit\n", Click ("Menu OnYes"));
 	}
 
+	[Fact]
+	public void NoAdsNeedsPayment ()
+	{
+		Assert.Equal ("Purchase NoAds refused\n" + Start, Click ("Menu NoAds"));
+		Stores.Store.paid = true;
+		Assert.Contains ("Copyright UIManager", Click ("Menu NoAds"));
+		Assert.StartsWith ("SFX ButtonStart\nShown", Click ("Menu Play"));
+		Stores.Store.paid = false;
+		PlayerPrefs.SetString ("NoAds", "No");
+	}
 }
